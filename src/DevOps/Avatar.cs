@@ -1,0 +1,10 @@
+namespace TelteFen.Tools.DevOps
+{
+    /// <summary>
+    /// Link object holding only the href.
+    /// </summary>
+    public class Avatar
+    {
+        public string href { get; set; }
+    }
+}

@@ -1,0 +1,21 @@
+namespace TelteFen.Tools.PerfCollector.FailingQueries
+{
+    /// <summary>
+    /// Uses this namespace's Fields and Actions, which add nothing to the shared bases.
+    /// </summary>
+    public class FailingQueriesReport : _BaseReport
+    {
+        public Fields Fields { get; set; }
+        public Actions Actions { get; set; }
+    }
+
+    public class Fields : _Fields
+    {
+
+    }
+
+    public class Actions : _Actions
+    {
+
+    }
+}

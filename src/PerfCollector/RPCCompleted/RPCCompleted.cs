@@ -1,0 +1,22 @@
+namespace TelteFen.Tools.PerfCollector.RPCCompleted
+{
+    /// <summary>
+    /// Uses this namespace's Fields and Actions, which add nothing to the shared bases.
+    /// </summary>
+    public class RPCCompletedReport : _BaseReport
+    {
+        public Fields Fields { get; set; }
+        public Actions Actions { get; set; }
+    }
+
+    public class Fields : _Fields
+    {
+
+    }
+
+    public class Actions : _Actions
+    {
+
+    }
+
+}
