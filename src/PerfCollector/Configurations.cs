@@ -1,5 +1,5 @@
 using Newtonsoft.Json;
-using SOLMEVIO.Tools.Models.PerfCollector.xEventConfiguration;
+using static SOLMEVIO.Tools.Models.PerfCollector.xEventConfiguration;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -42,6 +42,13 @@ namespace TelteFen.Tools.SQL
     }
 
     /// <summary>
+    /// A script's record without its body.
+    /// </summary>
+    public class TSQLScript_WithoutTSQLText
+    {
+    }
+
+    /// <summary>
     /// Adds the script body to the fields of the base type.
     /// </summary>
     public class TSQLScript : TSQLScript_WithoutTSQLText

@@ -1,0 +1,9 @@
+namespace TelteFen.Tools.DevOps
+{
+    /// <summary>
+    /// An identity of the same shape as SystemAssignedTo.
+    /// </summary>
+    public class MicrosoftVSTSCommonClosedBy : SystemAssignedTo
+    {
+    }
+}

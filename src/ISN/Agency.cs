@@ -1,0 +1,18 @@
+namespace TelteFen.Tools.ISN
+{
+    /// <summary>
+    /// An agency as the API returns it.
+    /// </summary>
+    public class Agency
+    {
+        public string? id { get; set; }
+        public string? name { get; set; }
+        public string? address1 { get; set; }
+        public string? address2 { get; set; }
+        public string? city { get; set; }
+        public string? stateabbreviation { get; set; }
+        public string? zip { get; set; }
+        public string? phone { get; set; }
+        public string? email { get; set; }
+    }
+}
