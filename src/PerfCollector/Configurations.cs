@@ -66,7 +66,7 @@ namespace TelteFen.Tools.PerfCollector
         /// <summary>
         /// Returns the stored date. If no file exists, it first writes one holding the default date
         /// and returns that default, so the first call always leaves a file behind. The file name
-        /// here is built from ServerName.
+        /// here is built from SQLServerName, as in SetSQLErrorLogDate.
         /// </summary>
         public DateTime GetSQLErrorLogDate(string programDataPath)
         {
@@ -74,9 +74,9 @@ namespace TelteFen.Tools.PerfCollector
             // The default is parsed with the current culture's date format.
             DateTime d = Convert.ToDateTime("01/01/2020");
 
-            LogRecordedInfo rInfo = new LogRecordedInfo(Type, this.ServerName, d);
+            LogRecordedInfo rInfo = new LogRecordedInfo(Type, this.SQLServerName, d);
 
-            string fileNameAndPath = Path.Combine(programDataPath, @"Configs\" + Type + "_" + this.ServerName.Replace("\\", "_") + ".json");
+            string fileNameAndPath = Path.Combine(programDataPath, @"Configs\" + Type + "_" + this.SQLServerName.Replace("\\", "_") + ".json");
             if (File.Exists(fileNameAndPath))
                 rInfo = JsonConvert.DeserializeObject<LogRecordedInfo>(File.ReadAllText(fileNameAndPath));
             else
@@ -98,16 +98,16 @@ namespace TelteFen.Tools.PerfCollector
         }
 
         /// <summary>
-        /// Follows the same read-or-create pattern as GetSQLErrorLogDate, keyed by ServerName.
+        /// Follows the same read-or-create pattern as GetSQLErrorLogDate, keyed by SQLServerName.
         /// </summary>
         public DateTime GetSQLAgentJobLogDate(string programDataPath)
         {
             string Type = "SQLAgentJobLog";
             DateTime d = Convert.ToDateTime("01/01/2020");
 
-            LogRecordedInfo rInfo = new LogRecordedInfo(Type, this.ServerName, d);
+            LogRecordedInfo rInfo = new LogRecordedInfo(Type, this.SQLServerName, d);
 
-            string fileNameAndPath = Path.Combine(programDataPath, @"Configs\" + Type + "_" + this.ServerName.Replace("\\", "_") + ".json");
+            string fileNameAndPath = Path.Combine(programDataPath, @"Configs\" + Type + "_" + this.SQLServerName.Replace("\\", "_") + ".json");
             if (File.Exists(fileNameAndPath))
                 rInfo = JsonConvert.DeserializeObject<LogRecordedInfo>(File.ReadAllText(fileNameAndPath));
             else

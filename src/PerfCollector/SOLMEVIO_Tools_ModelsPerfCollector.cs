@@ -1,5 +1,6 @@
 using Microsoft.Data.SqlClient;
 using SOLMEVIO.Tools.Models.PerfCollector;
+using System.Globalization;
 using System.Text.Json.Serialization;
 
 namespace TelteFen.Tools.PerfCollector
@@ -423,9 +424,35 @@ namespace TelteFen.Tools.PerfCollector
         public List<TimePeriod> ActiveTimes { get; set; } = new List<TimePeriod>();
         public List<TimePeriod> ExclusionTimes { get; set; } = new List<TimePeriod>();
 
+        /// <summary>
+        /// True when checkDateTime falls inside at least one of ActiveTimes and inside none of
+        /// ExclusionTimes.
+        /// </summary>
         public bool DuringSchedule(DateTime checkDateTime)
         {
-            return false;
+            return ActiveTimes.Any(p => Covers(p, checkDateTime)) && !ExclusionTimes.Any(p => Covers(p, checkDateTime));
+        }
+
+        /// <summary>
+        /// A period covers a moment when that weekday's start and end both parse as times of day
+        /// and start &lt;= the moment's time of day &lt; end. A day without times covers nothing.
+        /// </summary>
+        private static bool Covers(TimePeriod period, DateTime moment)
+        {
+            (string start, string end) = moment.DayOfWeek switch
+            {
+                DayOfWeek.Monday => (period.Monday_Start, period.Monday_End),
+                DayOfWeek.Tuesday => (period.Tuesday_Start, period.Tuesday_End),
+                DayOfWeek.Wednesday => (period.Wednesday_Start, period.Wednesday_End),
+                DayOfWeek.Thursday => (period.Thursday_Start, period.Thursday_End),
+                DayOfWeek.Friday => (period.Friday_Start, period.Friday_End),
+                DayOfWeek.Saturday => (period.Saturday_Start, period.Saturday_End),
+                _ => (period.Sunday_Start, period.Sunday_End),
+            };
+            TimeOnly time = TimeOnly.FromDateTime(moment);
+            return TimeOnly.TryParse(start, CultureInfo.InvariantCulture, out TimeOnly from)
+                && TimeOnly.TryParse(end, CultureInfo.InvariantCulture, out TimeOnly to)
+                && from <= time && time < to;
         }
     }
 

@@ -16,8 +16,9 @@ namespace TelteFen.Tools.PerfCollector.DeadlockReport
         public string xml_report { get; set; } = "";
         /// <summary>
         /// Re-parses xml_report on every read: it converts the XML to JSON with SerializeXmlNode,
-        /// then binds that JSON to XMLReport. Malformed XML throws from the getter. An empty
-        /// xml_report returns null even though the type is declared non-nullable.
+        /// leaving out the deadlock root element, then binds the root's children to XMLReport.
+        /// Malformed XML throws from the getter. An empty xml_report returns null even though the
+        /// type is declared non-nullable.
         /// </summary>
         public XMLReport XML_Report
         {
@@ -29,7 +30,7 @@ namespace TelteFen.Tools.PerfCollector.DeadlockReport
                     doc.LoadXml(this.xml_report);
 
                     // The "!" only silences the nullable warning. It does not check the value.
-                    return Newtonsoft.Json.JsonConvert.DeserializeObject<XMLReport>(Newtonsoft.Json.JsonConvert.SerializeXmlNode(doc)!);
+                    return Newtonsoft.Json.JsonConvert.DeserializeObject<XMLReport>(Newtonsoft.Json.JsonConvert.SerializeXmlNode(doc, Newtonsoft.Json.Formatting.None, true)!);
                 }
                 return null!;
             }
