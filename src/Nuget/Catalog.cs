@@ -113,7 +113,7 @@ namespace TelteFen.Tools.Nuget
         [Newtonsoft.Json.JsonProperty("@vocab")]
         public string vocab { get; set; }
         public string nuget { get; set; }
-        public List<Item> items { get; set; }
+        public Item items { get; set; }
         public Parent parent { get; set; }
         public CommitTimeStamp commitTimeStamp { get; set; }
 
