@@ -30,7 +30,7 @@ namespace TelteFen.Tools.AutoTicket
         }
         public string DevOpsPassword
         {
-            get { return _devOpsPassword.ToLower(); }
+            get { return _devOpsPassword; }
             set { _devOpsPassword = value; }
         }
     }

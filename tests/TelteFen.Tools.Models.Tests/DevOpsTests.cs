@@ -95,5 +95,13 @@ namespace TelteFen.Tools.Models.Tests
             Assert.Equal(2, tickets.count);
             Assert.Equal(new[] { "12", "15" }, tickets.value.Select(t => t.id));
         }
+
+        [Fact]
+        public void AutoTicketApplicationKeepsTheTokenCaseAndLowerCasesProjectAndOrganization()
+        {
+            var app = new TelteFen.Tools.AutoTicket.Application { DevOpsOrganization = "Acme", DevOpsProjectName = "Web", DevOpsPassword = "Pat9XyZ" };
+
+            Assert.Equal(("acme", "web", "Pat9XyZ"), (app.DevOpsOrganization, app.DevOpsProjectName, app.DevOpsPassword));
+        }
     }
 }
