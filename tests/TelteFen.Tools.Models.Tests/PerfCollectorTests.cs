@@ -173,6 +173,15 @@ namespace TelteFen.Tools.Models.Tests
             Assert.Equal(("process3c4d", "U"), (xml.ResourceList.ridlock[0].WaiterList.waiter.Id, xml.ResourceList.ridlock[0].WaiterList.waiter.Mode));
             Assert.Equal("process3c4d", xml.ResourceList.ridlock[1].OwnerList.owner.Id);
             Assert.Equal("process1a2b", xml.ResourceList.ridlock[1].WaiterList.waiter.Id);
+
+            var single = JsonConvert.DeserializeObject<Deadlock.DeadlockReport>(JsonConvert.SerializeObject(new { Fields = new { xml_report = """
+                <deadlock><victim-list><victimProcess id="p1" /></victim-list>
+                  <process-list><process id="p1"><executionStack><frame procname="adhoc" line="1">UPDATE dbo.Orders SET Total = 1</frame></executionStack></process>
+                    <process id="p2"><executionStack><frame procname="adhoc" line="1">UPDATE dbo.Stock SET Qty = 1</frame></executionStack></process></process-list>
+                  <resource-list><ridlock id="lock5a" mode="X" /><keylock id="lock6b" mode="X" /></resource-list></deadlock>
+                """ } }))!.Fields.XML_Report;
+            Assert.Equal("UPDATE dbo.Orders SET Total = 1", Assert.Single(single.ProcessList.process[0].executionStack.frame).Text);
+            Assert.Equal("lock5a", Assert.Single(single.ResourceList.ridlock).Id);
         }
 
         [Fact]

@@ -28,6 +28,9 @@ namespace TelteFen.Tools.PerfCollector.DeadlockReport
                 {
                     XmlDocument doc = new XmlDocument();
                     doc.LoadXml(this.xml_report);
+                    // A lone element converts to an object, so json:Array keeps frames and rid locks as lists.
+                    foreach (XmlElement listed in doc.SelectNodes("//frame|//ridlock")!)
+                        listed.SetAttribute("Array", "http://james.newtonking.com/projects/json", "true");
 
                     // The "!" only silences the nullable warning. It does not check the value.
                     return Newtonsoft.Json.JsonConvert.DeserializeObject<XMLReport>(Newtonsoft.Json.JsonConvert.SerializeXmlNode(doc, Newtonsoft.Json.Formatting.None, true)!);
