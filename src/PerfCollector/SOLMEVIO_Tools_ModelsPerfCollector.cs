@@ -126,7 +126,7 @@ namespace TelteFen.Tools.PerfCollector
                     _tmpConnStr.Password = CollectorDBPassword;
 
                 _tmpConnStr.InitialCatalog = CollectorDBName;
-                _tmpConnStr.TrustServerCertificate = true;
+                _tmpConnStr.TrustServerCertificate = false;
                 // When CollectorDBWinAuth is true, SqlClient logs in with the Windows identity
                 // instead of the user name and password.
                 _tmpConnStr.IntegratedSecurity = CollectorDBWinAuth;
@@ -148,7 +148,7 @@ namespace TelteFen.Tools.PerfCollector
                     _tmpConnStr.Password = CollectorDBPassword;
 
                 _tmpConnStr.InitialCatalog = CollectorDBName_0;
-                _tmpConnStr.TrustServerCertificate = true;
+                _tmpConnStr.TrustServerCertificate = false;
                 _tmpConnStr.IntegratedSecurity = CollectorDBWinAuth;
                 return _tmpConnStr.ConnectionString;
             }
@@ -168,7 +168,7 @@ namespace TelteFen.Tools.PerfCollector
                     _tmpConnStr.Password = CollectorDBPassword;
 
                 _tmpConnStr.InitialCatalog = CollectorDBName_X;
-                _tmpConnStr.TrustServerCertificate = true;
+                _tmpConnStr.TrustServerCertificate = false;
                 _tmpConnStr.IntegratedSecurity = CollectorDBWinAuth;
                 return _tmpConnStr.ConnectionString;
             }
@@ -189,7 +189,7 @@ namespace TelteFen.Tools.PerfCollector
                 _tmpConnStr.Password = CollectorDBPassword;
 
             _tmpConnStr.InitialCatalog = $"SQLMonitor_{DBNumber}";
-            _tmpConnStr.TrustServerCertificate = true;
+            _tmpConnStr.TrustServerCertificate = false;
             _tmpConnStr.IntegratedSecurity = CollectorDBWinAuth;
             return _tmpConnStr.ConnectionString;
         }
@@ -230,7 +230,7 @@ namespace TelteFen.Tools.PerfCollector
                     _tmpConnStr.Password = CollectorDBPassword;
 
                 _tmpConnStr.InitialCatalog = CollectorDBName;
-                _tmpConnStr.TrustServerCertificate = true;
+                _tmpConnStr.TrustServerCertificate = false;
                 _tmpConnStr.IntegratedSecurity = CollectorDBWinAuth;
                 return _tmpConnStr.ConnectionString;
             }

@@ -8,9 +8,9 @@ namespace TelteFen.Tools.SOLMEVIO
         public string UserName { get; set; } = "";
         public string Password { get; set; } = "";
         /// <summary>
-        /// TrustServerCertificate defaults to true for new connections.
+        /// TrustServerCertificate defaults to false, so the server's certificate is validated.
         /// </summary>
-        public bool TrustServerCertificate { get; set; } = true;
+        public bool TrustServerCertificate { get; set; } = false;
         public string DatabaseName { get; set; } = "";
         public string ApplicationName { get; set; } = "";
 

@@ -74,7 +74,7 @@ namespace TelteFen.Tools.Models.Tests
             var sqlLogin = new SqlConnectionStringBuilder(Configuration_Static.CollectorDBConnectionString);
             Assert.Equal(("collector01", "Collector", "perf", "s3cret"), (sqlLogin.DataSource, sqlLogin.InitialCatalog, sqlLogin.UserID, sqlLogin.Password));
             Assert.False(sqlLogin.IntegratedSecurity);
-            Assert.True(sqlLogin.TrustServerCertificate);
+            Assert.False(sqlLogin.TrustServerCertificate);
             Assert.Equal("SQLMonitor", new SqlConnectionStringBuilder(Configuration_Static.CollectorDBConnectionString_0).InitialCatalog);
             Assert.Equal($"SQLMonitor_{DateTime.Now.Day}", new SqlConnectionStringBuilder(Configuration_Static.CollectorDBConnectionString_X).InitialCatalog);
             var passed = new SqlConnectionStringBuilder(Configuration_Static.CollectorDBConnectionString_Passed(3));
@@ -88,11 +88,13 @@ namespace TelteFen.Tools.Models.Tests
             {
                 var windows = new SqlConnectionStringBuilder(connectionString);
                 Assert.True(windows.IntegratedSecurity);
+                Assert.False(windows.TrustServerCertificate);
                 Assert.Equal(("collector01", ""), (windows.DataSource, windows.UserID));
             }
 
             var instance = new SqlConnectionStringBuilder(new Configuration { CollectorDBServerName = "collector02", CollectorDBUserName = "perf2", CollectorDBPassword = "pw2" }.CollectorDBConnectionString);
             Assert.Equal(("collector02", "master", "perf2", "pw2", false), (instance.DataSource, instance.InitialCatalog, instance.UserID, instance.Password, instance.IntegratedSecurity));
+            Assert.False(instance.TrustServerCertificate);
         }
 
         [Fact]

@@ -16,7 +16,7 @@ namespace TelteFen.Tools.Models.Tests
             Assert.Equal(("sqlprod01", "Sales", "Collector", "perf", "s3cret"), (built.DataSource, built.InitialCatalog, built.ApplicationName, built.UserID, built.Password));
             Assert.True(built.MultipleActiveResultSets);
             Assert.True(built.MultiSubnetFailover);
-            Assert.True(built.TrustServerCertificate);
+            Assert.False(built.TrustServerCertificate);
         }
 
         [Theory]
