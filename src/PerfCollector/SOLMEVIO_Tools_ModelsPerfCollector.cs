@@ -51,9 +51,8 @@ namespace TelteFen.Tools.PerfCollector
             TriggerTimeframe_Measure = triggerTimeframe_Measure;
             AdditionalData_1 = additionalData_1;
             this.Severity = severity;
-            // The argument is stored as given. When it is omitted, ServerConfig ends up null
-            // rather than an empty list.
-            this.ServerConfig = serverConfig;
+            // When the argument is omitted, ServerConfig starts as an empty list.
+            this.ServerConfig = serverConfig ?? new List<ServerConfiguration>();
         }
     }
 

@@ -98,6 +98,16 @@ namespace TelteFen.Tools.Models.Tests
         }
 
         [Fact]
+        public void AlertConfigurationBuiltWithoutServersTakesServers()
+        {
+            var alert = new AlertConfiguration("a1", "g1", "CPU", severity: AlertSeverity.Critical);
+
+            alert.ServerConfig.Add(new ServerConfiguration("sqlprod01", true));
+
+            Assert.Equal("sqlprod01", Assert.Single(alert.ServerConfig).ServerName);
+        }
+
+        [Fact]
         public void PagerDutyAlertWritesTheEventsApiPayload()
         {
             var alert = new PagerDuty_Alert("R0UT1NG", PagerDuty_EventAction.trigger, PagerDuty_Severity.critical, "sqlprod01-online",
