@@ -32,10 +32,8 @@ namespace TelteFen.Tools.PerfCollector
         public ServerConfiguration sSQLServer { get; set; }
         public IXEvent xEvent { get; set; }
 
-        // Explicit constructor.
         public xEventTransport() { }
 
-        // Explicit constructors.
         public xEventTransport(ServerConfiguration sqlServer, IXEvent xevent)
         {
             this.sSQLServer = sqlServer;

@@ -21,7 +21,6 @@ namespace TelteFen.Tools.PerfCollector
         public bool MonitorOnline { get; set; } = true;
         public List<XEventConfiguration> xEventConfig { get; set; } = new List<XEventConfiguration>();
 
-        // Explicit constructors.
         public ServerConfiguration()
         {
         }
@@ -31,14 +30,14 @@ namespace TelteFen.Tools.PerfCollector
             ServerName = serverName;
             Active = active;
         }
-        // Explicit constructors.
+
         public ServerConfiguration(string sqlserverName, string serverName, bool active)
         {
             SQLServerName = sqlserverName;
             ServerName = serverName;
             Active = active;
         }
-        // Explicit constructors.
+
         public ServerConfiguration(string sqlserverName, string serverName, string friendlyName, bool active)
         {
             SQLServerName = sqlserverName;
@@ -123,12 +122,10 @@ namespace TelteFen.Tools.PerfCollector
     /// </summary>
     public class SQLServer_DataTable
     {
-        // Explicit constructor.
         public SQLServer_DataTable()
         {
         }
 
-        // Explicit constructors.
         public SQLServer_DataTable(ServerConfiguration serverInfo, DataTable dTable)
         {
             this.ServerInfo = serverInfo;
