@@ -1,5 +1,3 @@
-using System.Security;
-
 namespace TelteFen.Tools
 {
     public class eNums
