@@ -25,7 +25,7 @@ namespace TelteFen.Tools.PerfCollector.BlockedProcessReport
         /// null when the report is absent.
         /// </summary>
         [Newtonsoft.Json.JsonProperty("blocked-process-report")]
-        public TelteFen.Tools.PerfCollector.BlockedProcessReport.BlockedProcessReport? Blocked_Process { get; set; }
+        public BlockedProcessReport? Blocked_Process { get; set; }
 
         /// <summary>
         /// Newtonsoft.Json calls ShouldSerialize plus the exact property name, so this method must
